@@ -19,12 +19,12 @@ namespace ConsoleApp1
                 S = float.Parse(Console.ReadLine());
 
 
-                StreamWriter sr = new StreamWriter(path, true);
+                StreamWriter writer = new StreamWriter(path, true);
 
-                sr.WriteLine(S);
+                writer.WriteLine(S);
                 Console.WriteLine(S);
 
-                sr.Close();
+                writer.Close();
 
 
                 using (StreamReader sr2 = File.OpenText(path))
