@@ -27,11 +27,11 @@ namespace ConsoleApp1
                 writer.Close();
 
 
-                using (StreamReader sr2 = File.OpenText(path))
+                using (StreamReader reader = File.OpenText(path))
                 {
                     string s = "";
 
-                    while ((s = sr2.ReadLine()) != null)
+                    while ((s = reader.ReadLine()) != null)
                     {
 
                         //Reading to with ReadAllLines
